@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using BrineTia.JSON;
 
-namespace f
+namespace BrineTia.JSON
 {
 	public class JArray : JToken
 	{

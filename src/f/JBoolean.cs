@@ -1,6 +1,6 @@
 using BrineTia.JSON;
 
-namespace f
+namespace BrineTia.JSON
 {
 	public class JBoolean : JToken
 	{

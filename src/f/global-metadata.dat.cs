@@ -1,4 +1,4 @@
-namespace f {
+namespace BrineTia.JSON {
     public class JNumber : JToken {
         private string text;
         public JNumber(string numberAsString) {

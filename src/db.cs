@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+// One round in the winners' history: its round, its date and the winners of the three tiers.
+public class db
+{
+	private string round = string.Empty;
+
+	private string date = string.Empty;
+
+	private List<string> firstTier = new List<string>();
+
+	private List<string> secondTier = new List<string>();
+
+	private List<string> thirdTier = new List<string>();
+
+	public void mf(string value)
+	{
+		round = value;
+	}
+
+	public string GetRound()
+	{
+		return round;
+	}
+
+	public void mh(string value)
+	{
+		date = value;
+	}
+
+	public string GetDate()
+	{
+		return date;
+	}
+
+	public List<string> mi()
+	{
+		return firstTier;
+	}
+
+	public List<string> mk()
+	{
+		return secondTier;
+	}
+
+	public List<string> mm()
+	{
+		return thirdTier;
+	}
+}

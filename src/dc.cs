@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+// The winners view: the prize text and each winning card with its marked numbers.
+public class dc : MonoBehaviour
+{
+	public string bek;
+
+	public Text PrizeText;
+
+	public Text CardsText;
+
+	public void mp(GameBoard[] boards, int tier, float height)
+	{
+		PrizeText.text = bek;
+		string text = string.Empty;
+		foreach (GameBoard board in boards)
+		{
+			if (text.Length > 0)
+			{
+				text += "\n";
+			}
+			text += board.PlayerName + " " + board.PlayerNumber + ": " + GameBoard.CardText(board.CardNumbers, board.Marked);
+		}
+		CardsText.text = text;
+	}
+}
