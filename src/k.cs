@@ -5,8 +5,7 @@ public class k : MonoBehaviour
 {
 	public GameObject y(GameObject template)
 	{
-		GameObject row = UnityEngine.Object.Instantiate(template, template.transform.position, template.transform.rotation);
-		row.transform.SetParent(template.transform.parent);
+		GameObject row = UnityEngine.Object.Instantiate(template, template.transform.parent);
 		row.SetActive(true);
 		return row;
 	}

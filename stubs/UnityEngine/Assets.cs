@@ -11,20 +11,14 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public float length
-		{
-			get { return 0f; }
-		}
+		public float length => 0f;
 	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip { get; set; }
 
-		public bool isPlaying
-		{
-			get { return false; }
-		}
+		public bool isPlaying => false;
 
 		public void Play()
 		{

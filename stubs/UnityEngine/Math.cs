@@ -19,25 +19,13 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero
-		{
-			get { return new Vector3(0f, 0f, 0f); }
-		}
+		public static Vector3 zero => new Vector3(0f, 0f, 0f);
 
-		public static Vector3 one
-		{
-			get { return new Vector3(1f, 1f, 1f); }
-		}
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
 
-		public static Vector3 operator +(Vector3 a, Vector3 b)
-		{
-			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-		}
+		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 
-		public static Vector3 operator -(Vector3 a, Vector3 b)
-		{
-			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-		}
+		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 	}
 
 	public struct Quaternion
@@ -58,10 +46,7 @@ namespace UnityEngine
 			this.w = w;
 		}
 
-		public static Quaternion identity
-		{
-			get { return new Quaternion(0f, 0f, 0f, 1f); }
-		}
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
 	}
 
 	public struct Color : IEquatable<Color>
@@ -82,75 +67,33 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public static Color white
-		{
-			get { return new Color(1f, 1f, 1f, 1f); }
-		}
+		public static Color white => new Color(1f, 1f, 1f, 1f);
 
-		public static Color black
-		{
-			get { return new Color(0f, 0f, 0f, 1f); }
-		}
+		public static Color black => new Color(0f, 0f, 0f, 1f);
 
-		public static Color red
-		{
-			get { return new Color(1f, 0f, 0f, 1f); }
-		}
+		public static Color red => new Color(1f, 0f, 0f, 1f);
 
-		public static Color green
-		{
-			get { return new Color(0f, 1f, 0f, 1f); }
-		}
+		public static Color green => new Color(0f, 1f, 0f, 1f);
 
-		public static Color blue
-		{
-			get { return new Color(0f, 0f, 1f, 1f); }
-		}
+		public static Color blue => new Color(0f, 0f, 1f, 1f);
 
-		public static Color yellow
-		{
-			get { return new Color(1f, 1f, 0f, 1f); }
-		}
+		public static Color yellow => new Color(1f, 1f, 0f, 1f);
 
-		public static Color gray
-		{
-			get { return new Color(0.5f, 0.5f, 0.5f, 1f); }
-		}
+		public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1f);
 
-		public static Color clear
-		{
-			get { return new Color(0f, 0f, 0f, 0f); }
-		}
+		public static Color clear => new Color(0f, 0f, 0f, 0f);
 
-		public static bool operator ==(Color left, Color right)
-		{
-			return left.Equals(right);
-		}
+		public static bool operator ==(Color left, Color right) => left.Equals(right);
 
-		public static bool operator !=(Color left, Color right)
-		{
-			return !left.Equals(right);
-		}
+		public static bool operator !=(Color left, Color right) => !left.Equals(right);
 
-		public bool Equals(Color other)
-		{
-			return r == other.r && g == other.g && b == other.b && a == other.a;
-		}
+		public bool Equals(Color other) => r == other.r && g == other.g && b == other.b && a == other.a;
 
-		public override bool Equals(object obj)
-		{
-			return obj is Color other && Equals(other);
-		}
+		public override bool Equals(object obj) => obj is Color other && Equals(other);
 
-		public override int GetHashCode()
-		{
-			return HashCode.Combine(r, g, b, a);
-		}
+		public override int GetHashCode() => HashCode.Combine(r, g, b, a);
 
-		public override string ToString()
-		{
-			return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-		}
+		public override string ToString() => string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
 	}
 
 	public struct Color32

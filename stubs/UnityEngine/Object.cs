@@ -8,15 +8,9 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		private string objectName = "";
-
 		internal bool destroyed;
 
-		public virtual string name
-		{
-			get { return objectName; }
-			set { objectName = value; }
-		}
+		public virtual string name { get; set; } = "";
 
 		public static void Destroy(Object obj)
 		{
@@ -40,15 +34,9 @@ namespace UnityEngine
 			}
 		}
 
-		public static GameObject Instantiate(GameObject original)
-		{
-			return CloneTree(original, original.transform.parent);
-		}
+		public static GameObject Instantiate(GameObject original) => CloneTree(original, original.transform.parent);
 
-		public static GameObject Instantiate(GameObject original, Transform parent)
-		{
-			return CloneTree(original, parent);
-		}
+		public static GameObject Instantiate(GameObject original, Transform parent) => CloneTree(original, parent);
 
 		public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
 		{
@@ -145,10 +133,7 @@ namespace UnityEngine
 			}
 		}
 
-		private static object Remap(object item, Dictionary<Object, Object> map)
-		{
-			return item is Object reference && map.TryGetValue(reference, out Object mapped) ? mapped : item;
-		}
+		private static object Remap(object item, Dictionary<Object, Object> map) => item is Object reference && map.TryGetValue(reference, out Object mapped) ? mapped : item;
 	}
 
 	public class GameObject : Object
@@ -174,10 +159,7 @@ namespace UnityEngine
 
 		public bool activeSelf { get; internal set; }
 
-		public bool activeInHierarchy
-		{
-			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
-		}
+		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
 		public void SetActive(bool value)
 		{
@@ -263,15 +245,9 @@ namespace UnityEngine
 	{
 		internal GameObject owner;
 
-		public GameObject gameObject
-		{
-			get { return owner; }
-		}
+		public GameObject gameObject => owner;
 
-		public Transform transform
-		{
-			get { return owner.transform; }
-		}
+		public Transform transform => owner.transform;
 
 		public override string name
 		{
@@ -279,10 +255,7 @@ namespace UnityEngine
 			set { owner.name = value; }
 		}
 
-		public T GetComponent<T>()
-		{
-			return owner.GetComponent<T>();
-		}
+		public T GetComponent<T>() => owner.GetComponent<T>();
 
 		internal void MarkDestroyed()
 		{
@@ -321,15 +294,9 @@ namespace UnityEngine
 			set { SetParent(value); }
 		}
 
-		public int childCount
-		{
-			get { return children.Count; }
-		}
+		public int childCount => children.Count;
 
-		public Transform GetChild(int index)
-		{
-			return children[index];
-		}
+		public Transform GetChild(int index) => children[index];
 
 		public void SetParent(Transform newParent)
 		{
@@ -354,10 +321,7 @@ namespace UnityEngine
 			started = false;
 		}
 
-		public Coroutine StartCoroutine(IEnumerator routine)
-		{
-			return PlayerLoop.StartCoroutine(this, routine);
-		}
+		public Coroutine StartCoroutine(IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine);
 
 		public Coroutine StartCoroutine(string methodName)
 		{
@@ -405,10 +369,7 @@ namespace UnityEngine
 			PlayerLoop.CancelInvokes(this, null);
 		}
 
-		public bool IsInvoking(string methodName)
-		{
-			return PlayerLoop.IsInvoking(this, methodName);
-		}
+		public bool IsInvoking(string methodName) => PlayerLoop.IsInvoking(this, methodName);
 
 		public static void print(object message)
 		{

@@ -26,35 +26,23 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-		public static string GetString(string key, string defaultValue)
-		{
-			return values.TryGetValue(key, out object value) && value is string text ? text : defaultValue;
-		}
+		public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out object value) && value is string text ? text : defaultValue;
 
-		public static string GetString(string key)
-		{
-			return GetString(key, "");
-		}
+		public static string GetString(string key) => GetString(key, "");
 
 		public static void SetString(string key, string value)
 		{
 			values[key] = value;
 		}
 
-		public static int GetInt(string key, int defaultValue)
-		{
-			return values.TryGetValue(key, out object value) && value is int number ? number : defaultValue;
-		}
+		public static int GetInt(string key, int defaultValue) => values.TryGetValue(key, out object value) && value is int number ? number : defaultValue;
 
 		public static void SetInt(string key, int value)
 		{
 			values[key] = value;
 		}
 
-		public static bool HasKey(string key)
-		{
-			return values.ContainsKey(key);
-		}
+		public static bool HasKey(string key) => values.ContainsKey(key);
 
 		public static void Save()
 		{
@@ -106,10 +94,7 @@ namespace UnityEngine
 
 		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
 
-		public static bool GetKeyDown(KeyCode key)
-		{
-			return down.Contains(key);
-		}
+		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 
 		public static void PressKey(KeyCode key)
 		{
@@ -125,36 +110,21 @@ namespace UnityEngine
 
 		public static float timeScale { get; set; } = 1f;
 
-		public static float time
-		{
-			get { return (float)scaled; }
-		}
+		public static float time => (float)scaled;
 
 		public static float deltaTime { get; internal set; }
 
-		public static float unscaledTime
-		{
-			get { return (float)unscaled; }
-		}
+		public static float unscaledTime => (float)unscaled;
 
-		public static float realtimeSinceStartup
-		{
-			get { return (float)unscaled; }
-		}
+		public static float realtimeSinceStartup => (float)unscaled;
 	}
 
 	public static class Random
 	{
 		private static readonly System.Random generator = new System.Random();
 
-		public static int Range(int minInclusive, int maxExclusive)
-		{
-			return maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
-		}
+		public static int Range(int minInclusive, int maxExclusive) => maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
 
-		public static float Range(float minInclusive, float maxInclusive)
-		{
-			return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
-		}
+		public static float Range(float minInclusive, float maxInclusive) => minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
 	}
 }

@@ -69,10 +69,7 @@ namespace UnityEngine
 
 		private static int frame;
 
-		public static IReadOnlyList<GameObject> Objects
-		{
-			get { return objects; }
-		}
+		public static IReadOnlyList<GameObject> Objects => objects;
 
 		public static void Tick(float seconds)
 		{
@@ -220,10 +217,7 @@ namespace UnityEngine
 			invokes.RemoveAll(entry => entry.target == target && (name == null || entry.name == name));
 		}
 
-		internal static bool IsInvoking(MonoBehaviour target, string name)
-		{
-			return invokes.Exists(entry => entry.target == target && entry.name == name);
-		}
+		internal static bool IsInvoking(MonoBehaviour target, string name) => invokes.Exists(entry => entry.target == target && entry.name == name);
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
@@ -242,10 +236,7 @@ namespace UnityEngine
 			}
 		}
 
-		private static bool Runs(MonoBehaviour behaviour)
-		{
-			return !behaviour.destroyed && behaviour.enabled && behaviour.gameObject.activeInHierarchy;
-		}
+		private static bool Runs(MonoBehaviour behaviour) => !behaviour.destroyed && behaviour.enabled && behaviour.gameObject.activeInHierarchy;
 
 		private static void Call(MonoBehaviour behaviour, string name)
 		{

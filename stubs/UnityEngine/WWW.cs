@@ -30,20 +30,11 @@ namespace UnityEngine
 			Task.Run(() => Fetch(uri));
 		}
 
-		public bool isDone
-		{
-			get { return done; }
-		}
+		public bool isDone => done;
 
-		public string text
-		{
-			get { return done ? body : ""; }
-		}
+		public string text => done ? body : "";
 
-		public string error
-		{
-			get { return done ? failure : null; }
-		}
+		public string error => done ? failure : null;
 
 		private async Task Fetch(Uri uri)
 		{
@@ -74,9 +65,6 @@ namespace UnityEngine
 			cancel.Cancel();
 		}
 
-		public static string EscapeURL(string s)
-		{
-			return WebUtility.UrlEncode(s);
-		}
+		public static string EscapeURL(string s) => WebUtility.UrlEncode(s);
 	}
 }

@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+// Result panel: mz refreshes its labels from ModeTextProvider for the current mode.
+public class dn : MonoBehaviour
+{
+	public Text Label1;
+
+	public Text Label2;
+
+	public Text Label3;
+
+	public Text Label4;
+
+	public void mz()
+	{
+		Label1.text = ModeTextProvider.GetModeText16();
+		Label2.text = ModeTextProvider.GetModeText17();
+		Label3.text = ModeTextProvider.GetModeText18();
+		Label4.text = ModeTextProvider.GetModeText19();
+	}
+}
