@@ -18,7 +18,7 @@ public class NullArgumentWrapper : ArgumentNullException
 public class UnknownParameterTypeException : ArgumentException
 {
 	public UnknownParameterTypeException( object a_value, string a_message )
-	: base( a_message + Strings.MemberEnd + " " + a_value.GetType().FullName )
+	: base( a_message + Strings.MemberEnd + a_value.GetType().FullName )
 	{
 	}
 }
@@ -101,12 +101,11 @@ public class TypeConversionException : InvalidCastException
 	}
 
 	/// <summary>
-	/// a_parentName is the path to the value (e.g. "Index 2:"), or null at the top.
+	/// a_parentName is the path to the value (e.g. "Index 2: "), or null at the top.
 	/// </summary>
 	internal static TypeConversionException CreateForCast( JToken a_token, Type a_type, string a_parentName )
 	{
-		string path = ( a_parentName == null ) ? string.Empty : a_parentName + " ";
-		return new TypeConversionException( path + Strings.CannotConvert + a_token.GetType().Name + Strings.To + a_type.FullName + Strings.Period );
+		return new TypeConversionException( a_parentName + Strings.CannotConvert + a_token.GetType().Name + Strings.To + a_type.FullName + Strings.Period );
 	}
 }
 

@@ -60,7 +60,7 @@ internal class ParseContext
 			case 'n': return JNull.Read( this );
 		}
 		if ( chr == '-' || ( chr >= '0' && chr <= '9' ) ) { return JNumber.ReadNumber( this, chr ); }
-		throw ParseFailureException.CreateNearPosition( Strings.UnexpectedCharacter + chr + Strings.Quote, this );
+		throw ParseFailureException.CreateNearPosition( Strings.UnexpectedCharacter + chr + Strings.Quote + Strings.Period, this );
 	}
 
 	/// <summary>

@@ -28,7 +28,7 @@ namespace BrineTia.JSON
 		public const string RParenth = ")";
 		public const string Period = ".";
 		public const string Quote = "'";
-		public const string MemberEnd = ":";
+		public const string MemberEnd = ": ";
 
 		// Arguments and array access.
 		public const string EmptyArgument = "The argument must not be null.";
@@ -40,7 +40,7 @@ namespace BrineTia.JSON
 		public const string WrongFromObjectType = "The object cannot be converted";
 		public const string ArgumentToJSONArray = "a list is needed for a JSONArray.";
 		public const string ArrayIndex = "Index ";
-		public const string ArrayIndexEnd = ":";
+		public const string ArrayIndexEnd = ": ";
 		public const string ArrayIndexLessThanZero = " is less than zero.";
 		public const string ArrayIndexEqualOrGreaterThanLength = " is equal to or greater than the array length ";
 		public const string ArrayIndexGreaterThanLength = " is greater than the array length.";
