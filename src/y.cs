@@ -18,15 +18,12 @@ public class y : MonoBehaviour
 
 	public bool oc;
 
-	// A row made by Instantiate starts out sharing these arrays with its template: changes go to copies.
 	private int[] numbers = new int[15];
 
 	private bool[] marked = new bool[15];
 
 	public void gf(int cell, int number)
 	{
-		numbers = (int[])numbers.Clone();
-		marked = (bool[])marked.Clone();
 		numbers[cell] = number;
 		marked[cell] = false;
 		ShowCells();
@@ -34,7 +31,6 @@ public class y : MonoBehaviour
 
 	public void gi(int number)
 	{
-		marked = (bool[])marked.Clone();
 		for (int i = 0; i < 15; i++)
 		{
 			if (numbers[i] == number)

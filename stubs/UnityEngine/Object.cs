@@ -110,7 +110,7 @@ namespace UnityEngine
 							field.SetValue(component, mapped);
 						}
 					}
-					else if (value is Array array && typeof(Object).IsAssignableFrom(array.GetType().GetElementType()))
+					else if (value is Array array)
 					{
 						Array copy = (Array)array.Clone();
 						for (int i = 0; i < copy.Length; i++)
@@ -119,8 +119,7 @@ namespace UnityEngine
 						}
 						field.SetValue(component, copy);
 					}
-					else if (value is IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>)
-						&& typeof(Object).IsAssignableFrom(value.GetType().GetGenericArguments()[0]))
+					else if (value is IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
 					{
 						IList copy = (IList)Activator.CreateInstance(value.GetType());
 						foreach (object item in list)
