@@ -1771,7 +1771,7 @@ public partial class BingoGame : MonoBehaviour
 		string round = string.Empty;
 		string response = statusRequest.text.Trim();
 		string[] values = response.Split(StringDecoder.beu("+A==")[0]);
-		if (response.Substring(0, 2) == StringDecoder.beu("y0s=") && !fields.Contains(StringDecoder.beu("")))
+		if (response.Substring(0, 2) == StringDecoder.beu("y0s=") && !values.Contains(StringDecoder.beu("")))
 		{
 			round = values[9];
 			string[] datePart = values[11].Split(' ')[0].Split('-');
@@ -2246,7 +2246,10 @@ public partial class BingoGame : MonoBehaviour
 		DrawBall(currentBall);
 		AnnouncerView.la(currentBall - 1);
 		RoundNumberText.text = (drawIndex + 1).ToString(StringDecoder.bfz("QTA="));
-		Invoke(StringDecoder.bfz("Am9ydFRpbWVy"), drawDelay);
+		if (!fastDraw)
+		{
+			Invoke(StringDecoder.bfz("Am9ydFRpbWVy"), drawDelay);
+		}
 		if (drawIndex + 1 == totalRounds)
 		{
 			RoundStartPanel.SetActive(value: true);
@@ -2947,7 +2950,7 @@ public partial class BingoGame : MonoBehaviour
 		string month = date.Month.ToString(StringDecoder.bgx("+DA="));
 		string year = date.Year.ToString();
 		string hour = date.Hour.ToString();
-		string minute = date.Minute.ToString();
+		string minute = date.Minute.ToString(StringDecoder.bgx("+DA="));
 		if (format == 1)
 		{
 			result = day + StringDecoder.bgx("5w==") + month + StringDecoder.bgx("5w==") + year;

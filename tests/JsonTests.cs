@@ -12,6 +12,10 @@ namespace Bingo.Tests
 			public int[] Numbers;
 		}
 
+		public class CardList : List<Card>
+		{
+		}
+
 		public class Box
 		{
 			public JArray Items;
@@ -58,11 +62,15 @@ namespace Bingo.Tests
 			int[][] numbers = JArray.Parse( "[[1,2],[3]]" ).ToObject<int[][]>();
 			List<string> names = JArray.Parse( "[\"a\",null]" ).ToObject<List<string>>();
 			Card[] cards = JArray.Parse( "[{\"Name\":\"B-7\",\"Numbers\":[4,5]}]" ).ToObject<Card[]>();
+			CardList cardList = JArray.Parse( "[{\"Name\":\"N-31\"}]" ).ToObject<CardList>();
+			decimal[] prizes = JArray.Parse( "[2.5e2]" ).ToObject<decimal[]>();
 
 			Assert.Equal( new[] { new[] { 1, 2 }, new[] { 3 } }, numbers );
 			Assert.Equal( new List<string> { "a", null }, names );
 			Assert.Equal( "B-7", cards[0].Name );
 			Assert.Equal( new[] { 4, 5 }, cards[0].Numbers );
+			Assert.Equal( "N-31", cardList[0].Name );
+			Assert.Equal( new[] { 250m }, prizes );
 		}
 
 		[Fact]

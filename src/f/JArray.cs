@@ -522,7 +522,7 @@ namespace BrineTia.JSON
 			ParseContext reader = new ParseContext( a_string, a_options );
 			if ( !reader.HasContent() ) { throw ParseFailureException.CreateForMessage( Strings.EmptyArray + Strings.StringLength + length + Strings.Period, a_options ); }
 			JArray result = ReadArray( reader, true );
-			if ( !reader.IsStrict() )
+			if ( reader.IsStrict() )
 			{
 				char key;
 				CharReader subReader = reader.GetReader();
@@ -662,7 +662,7 @@ namespace BrineTia.JSON
 			{
 				if ( interf.IsGenericType && (object)interf.GetGenericTypeDefinition() == (object)ilist )
 				{
-					System.Type[] args = a_type.GetGenericArguments();
+					System.Type[] args = interf.GetGenericArguments();
 					if( args.Length > 0 )
 					{
 						return args[0];

@@ -36,11 +36,11 @@ internal class ParseContext
 	}
 
 	/// <summary>
-	/// No read option asks for strict reading, so content after the value is always looked for.
+	/// No read option asks for lenient reading, so every read is strict: content after the value is refused.
 	/// </summary>
 	public bool IsStrict()
 	{
-		return false;
+		return true;
 	}
 
 	/// <summary>

@@ -156,7 +156,7 @@ namespace BrineTia.JSON {
         }
         public decimal ToDecimal() {
             try {
-                return decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+                return decimal.Parse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
             } catch (System.OverflowException) {
                 throw new global::ValueOverflowException(text, StringDecoder.bub("Üð±ÕêÕ°ÓîäÍáÁñ³ÀÁ"), string.Empty + decimal.MinValue, string.Empty + decimal.MaxValue);
             } catch (System.FormatException) {
