@@ -16,7 +16,7 @@ public static class Scene
 	private static readonly Dictionary<string, Type> Parts = new Dictionary<string, Type>
 	{
 		{ "CardPrefab", typeof(FrameAnimator) },
-		{ "ListRowTemplate", typeof(y) },
+		{ "ListRowTemplate", typeof(CardRow) },
 		{ "DrawPanel", typeof(ProgramController) }
 	};
 

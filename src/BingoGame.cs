@@ -8,33 +8,33 @@ using UnityEngine.UI;
 
 public partial class BingoGame : MonoBehaviour
 {
-	public dr ErrorDialog;
+	public ConfirmDialog ErrorDialog;
 
 	public GameObject PremiumBadge;
 
 	public GameObject ConnectionErrorPanel;
 
-	public global::d ProgressBar;
+	public ProgressBar ProgressBar;
 
-	public global::j CountdownClock;
+	public CountdownClock CountdownClock;
 
 	public PrizeHighlighter PrizeEffects;
 
 	public TabController PhaseIndicator;
 
-	public di BoardPanel;
+	public BoardPanel BoardPanel;
 
-	public dn ResultPanel;
+	public ResultPanel ResultPanel;
 
-	public dl HistoryPanel;
+	public HistoryPanel HistoryPanel;
 
-	public dm MenuPanel;
+	public MenuPanel MenuPanel;
 
 	public SpriteSelector RoundPhaseView;
 
-	public global::e MessagePopup;
+	public MessagePopup MessagePopup;
 
-	public global::i NotificationPopup;
+	public NotificationPopup NotificationPopup;
 
 	public PanelSwitcher PayoutController;
 
@@ -72,7 +72,7 @@ public partial class BingoGame : MonoBehaviour
 
 	public GameObject DrawPanel;
 
-	public dc ResultsView;
+	public WinnersView ResultsView;
 
 	public Outline SubtotalOutline;
 
@@ -94,25 +94,25 @@ public partial class BingoGame : MonoBehaviour
 
 	public ProductList PurchaseDialog;
 
-	public z CardPurchaseDialog;
+	public CardPurchaseDialog CardPurchaseDialog;
 
 	private CultureInfo culture;
 
-	public global::m NumberBoard;
+	public NumberBoard NumberBoard;
 
 	public GameObject CardPrefab;
 
 	public Transform SpawnPoint;
 
-	public global::f BallDrawer;
+	public BallTray BallDrawer;
 
-	public ci AnnouncerView;
+	public Announcer AnnouncerView;
 
 	public GameObject ListRowTemplate;
 
 	public GameObject LoadingOverlay;
 
-	public global::k RowFactory;
+	public RowFactory RowFactory;
 
 	public AudioSource SoundPlayer;
 
@@ -153,7 +153,7 @@ public partial class BingoGame : MonoBehaviour
 
 	public GameObject[] ProgressSlots;
 
-	public x[] BoardSlots;
+	public ListSlot[] BoardSlots;
 
 	public ButtonStateToggle PromoBanner;
 
@@ -434,8 +434,8 @@ public partial class BingoGame : MonoBehaviour
 			StatusText.text = ModeTextProvider.GetModeText46();
 			modeIndex = int.Parse(array[4]);
 			ticketCount = int.Parse(array[5]);
-			AnnouncerView.bbm = ticketCount;
-			AnnouncerView.iq = modeIndex;
+			AnnouncerView.TicketCount = ticketCount;
+			AnnouncerView.ModeIndex = modeIndex;
 			if (modeIndex == 0)
 			{
 				TitleLineOne = StringDecoder.bep("IUVOTw==");
@@ -457,10 +457,10 @@ public partial class BingoGame : MonoBehaviour
 			PrizeLabels[0].text = TitleLineThree.Replace(StringDecoder.bep("W8K6IFA="), StringDecoder.bep("Og=="));
 			PrizeLabels[1].text = TitleLineTwo.Replace(StringDecoder.bep("WMK6IFA="), StringDecoder.bep("Og=="));
 			PrizeLabels[2].text = TitleLineOne.Replace(StringDecoder.bep("WcK6IFA="), StringDecoder.bep("Og=="));
-			MenuPanel.my();
-			HistoryPanel.mx();
-			ResultPanel.mz();
-			BoardPanel.mw();
+			MenuPanel.RefreshLabels();
+			HistoryPanel.RefreshLabels();
+			ResultPanel.RefreshLabels();
+			BoardPanel.RefreshLabels();
 		}
 	}
 
@@ -470,9 +470,9 @@ public partial class BingoGame : MonoBehaviour
 		Application.runInBackground = true;
 		Screen.fullScreen = true;
 		LoadingOverlay.SetActive(true);
-		BallDrawer.e();
+		BallDrawer.Setup();
 		cardObjects.Clear();
-		NumberBoard.bb();
+		NumberBoard.Clear();
 		drawnBalls.Clear();
 		for (int i = 0; i < ballsLeft.Length; i++)
 		{
@@ -505,7 +505,7 @@ public partial class BingoGame : MonoBehaviour
 			UnityEngine.Object.Destroy(cardObjects[i]);
 		}
 		cardObjects.Clear();
-		BoardSlots[0].fd(true);
+		BoardSlots[0].SetVisible(true);
 	}
 
 	private void GenerateFromGame()
@@ -515,15 +515,15 @@ public partial class BingoGame : MonoBehaviour
 		{
 			if (item.rodada == RoundIdText.text)
 			{
-				GameObject gameObject = RowFactory.y(ListRowTemplate);
+				GameObject gameObject = RowFactory.CreateRow(ListRowTemplate);
 				cardObjects.Add(gameObject);
 				gameObject.SetActive(value: true);
-				gameObject.GetComponent<y>().rodada = item.rodada;
-				gameObject.GetComponent<y>().nw = item.PlayerNumber;
-				gameObject.GetComponent<y>().bh.text = StringDecoder.bfh("gA==") + item.MarkCount + ")   " + item.PlayerNumber + "   " + item.rodada;
+				gameObject.GetComponent<CardRow>().rodada = item.rodada;
+				gameObject.GetComponent<CardRow>().PlayerNumber = item.PlayerNumber;
+				gameObject.GetComponent<CardRow>().TitleText.text = StringDecoder.bfh("gA==") + item.MarkCount + ")   " + item.PlayerNumber + "   " + item.rodada;
 				for (int j = 0; j < 15; j++)
 				{
-					gameObject.GetComponent<y>().gf(j, item.CardNumbers[j]);
+					gameObject.GetComponent<CardRow>().SetCell(j, item.CardNumbers[j]);
 				}
 				num++;
 				if (num > maxVisibleCards)
@@ -584,7 +584,7 @@ public partial class BingoGame : MonoBehaviour
 		markedNumbers.Add(number);
 		for (int i = 0; i < cardObjects.Count; i++)
 		{
-			cardObjects[i].GetComponent<y>().gi(number);
+			cardObjects[i].GetComponent<CardRow>().MarkNumber(number);
 		}
 		foreach (GameBoard card in playerCards)
 		{
@@ -598,22 +598,22 @@ public partial class BingoGame : MonoBehaviour
 		roundCards = roundCards.OrderByDescending(ScoreOf).ThenByDescending(RankOf).ToList();
 		for (int k = 0; k < cardObjects.Count; k++)
 		{
-			y row = cardObjects[k].GetComponent<y>();
+			CardRow row = cardObjects[k].GetComponent<CardRow>();
 			row.Reset();
-			row.nw = playerCards[k].PlayerNumber;
-			row.bh.text = StringDecoder.bfj("4Q==") + playerCards[k].MarkCount + StringDecoder.bfj("") + row.nw + StringDecoder.bfj("") + row.rodada;
-			row.oa = !firstTierWon;
-			row.ob = !secondTierWon;
-			row.oc = !thirdTierWon;
+			row.PlayerNumber = playerCards[k].PlayerNumber;
+			row.TitleText.text = StringDecoder.bfj("4Q==") + playerCards[k].MarkCount + StringDecoder.bfj("") + row.PlayerNumber + StringDecoder.bfj("") + row.rodada;
+			row.FirstTierOpen = !firstTierWon;
+			row.SecondTierOpen = !secondTierWon;
+			row.ThirdTierOpen = !thirdTierWon;
 			for (int n = 0; n < 15; n++)
 			{
-				row.gf(n, playerCards[k].CardNumbers[n]);
+				row.SetCell(n, playerCards[k].CardNumbers[n]);
 			}
 			if (markedNumbers.Count > 0)
 			{
 				for (int m = 0; m < markedNumbers.Count; m++)
 				{
-					row.gi(markedNumbers[m]);
+					row.MarkNumber(markedNumbers[m]);
 				}
 			}
 		}
@@ -683,7 +683,7 @@ public partial class BingoGame : MonoBehaviour
 				firstTierWon = true;
 				card.ShowRowThree = false;
 				prizeFound = true;
-				AnnouncerView.kw();
+				AnnouncerView.AnnounceFirstTier();
 			}
 			if ((!secondTierWon && card.FirstRowFull) || (!secondTierWon && card.SecondRowFull) || (!secondTierWon && card.ThirdRowFull))
 			{
@@ -724,7 +724,7 @@ public partial class BingoGame : MonoBehaviour
 		if (tier == 0)
 		{
 			share = thirdPrizeValue / winnerCount;
-			AnnouncerView.kw();
+			AnnouncerView.AnnounceFirstTier();
 			if (fantasia.et())
 			{
 				prizeText = fantasia.eu();
@@ -737,7 +737,7 @@ public partial class BingoGame : MonoBehaviour
 		if (tier == 1)
 		{
 			share = secondPrizeValue / winnerCount;
-			AnnouncerView.kx();
+			AnnouncerView.AnnounceSecondTier();
 			if (fantasia.et())
 			{
 				prizeText = fantasia.ew();
@@ -750,7 +750,7 @@ public partial class BingoGame : MonoBehaviour
 		if (tier == 2)
 		{
 			share = firstPrizeValue / winnerCount;
-			AnnouncerView.ky();
+			AnnouncerView.AnnounceThirdTier();
 			if (fantasia.et())
 			{
 				prizeText = fantasia.ey();
@@ -763,7 +763,7 @@ public partial class BingoGame : MonoBehaviour
 		if (tier == 3)
 		{
 			share = (firstPrizeValue + totalPrizeValue) / winnerCount;
-			AnnouncerView.kz();
+			AnnouncerView.AnnounceFourthTier();
 			if (fantasia.et())
 			{
 				prizeText = fantasia.ey();
@@ -779,11 +779,11 @@ public partial class BingoGame : MonoBehaviour
 			{
 				prizeText = string.Concat(new object[4] { prizeText, StringDecoder.bfk("zsO3"), winnerCount, StringDecoder.bfk("zw==") });
 			}
-			ResultsView.bek = prizeText;
+			ResultsView.Prize = prizeText;
 		}
 		else
 		{
-			ResultsView.bek = prizeText;
+			ResultsView.Prize = prizeText;
 		}
 		GameBoard[] boards = new GameBoard[winnerCount];
 		for (int i = 0; i < winnerCount; i++)
@@ -834,7 +834,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		for (int i = 0; i < cardObjects.Count; i++)
 		{
-			cardObjects[i].GetComponent<y>().Reset();
+			cardObjects[i].GetComponent<CardRow>().Reset();
 		}
 	}
 
@@ -853,7 +853,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		for (int i = 0; i < drawnBalls.Count; i++)
 		{
-			drawnBalls[drawnBalls.Count - 1 - i].GetComponent<FrameAnimator>().bm();
+			drawnBalls[drawnBalls.Count - 1 - i].GetComponent<FrameAnimator>().MoveOn();
 		}
 	}
 
@@ -868,10 +868,10 @@ public partial class BingoGame : MonoBehaviour
 		ball.transform.localScale = CardPrefab.transform.localScale;
 		drawnBalls.Add(ball);
 		FrameAnimator animator = ball.GetComponent<FrameAnimator>();
-		animator.bk(number);
-		NumberBoard.ba(number);
+		animator.ShowNumber(number);
+		NumberBoard.Mark(number);
 		MarkNumber(number);
-		BallDrawer.ac(number - 1);
+		BallDrawer.ShowBall(number - 1);
 		ball.SetActive(true);
 		animator.dv = false;
 	}
@@ -908,7 +908,7 @@ public partial class BingoGame : MonoBehaviour
 		cardsLoaded = false;
 		markedNumbers.Clear();
 		RoundPhaseView.SetMainSprite(0);
-		PhaseIndicator.fc(0);
+		PhaseIndicator.SelectTab(0);
 		foreach (GameBoard card in playerCards)
 		{
 			UnityEngine.Object.Destroy(card);
@@ -927,7 +927,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		ResetCardViews();
 		drawnBalls.Clear();
-		BallDrawer.g();
+		BallDrawer.Clear();
 		currentBall = 0;
 		currentTier = -1;
 		firstTierWon = false;
@@ -942,7 +942,7 @@ public partial class BingoGame : MonoBehaviour
 		closingAlert = false;
 		SetActionButtonsVisible(true);
 		RoundPhaseView.SetSideSprites(0);
-		NumberBoard.bb();
+		NumberBoard.Clear();
 		RoundStartPanel.SetActive(value: false);
 		RoundNumberText.text = StringDecoder.bfl("oA==");
 		fastDraw = false;
@@ -1051,7 +1051,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		ResetCardViews();
 		drawnBalls.Clear();
-		BallDrawer.g();
+		BallDrawer.Clear();
 	}
 
 	private DateTime ParseServerTime(string value, bool secondsOptional)
@@ -1516,7 +1516,7 @@ public partial class BingoGame : MonoBehaviour
 			else
 			{
 				response = StringDecoder.bet("");
-				NotificationPopup.w(StringDecoder.bet(""));
+				NotificationPopup.Notify(StringDecoder.bet(""));
 				StatusText.text = StringDecoder.bet("");
 				LoadingPanel.SetActive(false);
 				ReplayNotice.SetActive(false);
@@ -1537,13 +1537,13 @@ public partial class BingoGame : MonoBehaviour
 		if (response.Contains(StringDecoder.bet("")))
 		{
 			LoadingPanel.SetActive(false);
-			NotificationPopup.w(StringDecoder.bet(""));
+			NotificationPopup.Notify(StringDecoder.bet(""));
 			isReplay = false;
 			contagemTempo();
 		}
 		else if (response.Contains(StringDecoder.bet("")))
 		{
-			NotificationPopup.w(StringDecoder.bet(""));
+			NotificationPopup.Notify(StringDecoder.bet(""));
 			StatusText.text = StringDecoder.bet("");
 			LoadingPanel.SetActive(false);
 			ReplayNotice.SetActive(false);
@@ -1797,17 +1797,17 @@ public partial class BingoGame : MonoBehaviour
 		if (round == targetRound)
 		{
 			StartCoroutine(VerifyRoundRoutine(ticketCode, targetRound));
-			MessagePopup.bs = 5;
-			MessagePopup.d(ModeTextProvider.GetModeText02());
+			MessagePopup.DisplaySeconds = 5;
+			MessagePopup.Show(ModeTextProvider.GetModeText02());
 		}
 		else
 		{
 			TimeSpan difference = scheduledAt - serverTime;
 			if (difference.TotalSeconds < 0.0)
 			{
-				ErrorDialog.rx(new dr.a(OnScheduleConfirmed));
-				ErrorDialog.rw(new dr.a(OnScheduleConfirmed));
-				ErrorDialog.ry(ModeTextProvider.GetModeText53().Replace(StringDecoder.beu("oXI="), targetRound), targetRound, ticketCode);
+				ErrorDialog.SetYesCallback(new ConfirmDialog.AnswerHandler(OnScheduleConfirmed));
+				ErrorDialog.SetNoCallback(new ConfirmDialog.AnswerHandler(OnScheduleConfirmed));
+				ErrorDialog.Show(ModeTextProvider.GetModeText53().Replace(StringDecoder.beu("oXI="), targetRound), targetRound, ticketCode);
 			}
 			else
 			{
@@ -1819,8 +1819,8 @@ public partial class BingoGame : MonoBehaviour
 					StringDecoder.beu("pA=="),
 					difference.TotalSeconds
 				}));
-				MessagePopup.bs = 5;
-				MessagePopup.d(ModeTextProvider.GetModeText03());
+				MessagePopup.DisplaySeconds = 5;
+				MessagePopup.Show(ModeTextProvider.GetModeText03());
 				contagemTempo();
 				StartCoroutine(WaitForStatusRoutine());
 			}
@@ -1949,7 +1949,7 @@ public partial class BingoGame : MonoBehaviour
 			else
 			{
 				response = StringDecoder.bev("");
-				NotificationPopup.w(StringDecoder.bev(""));
+				NotificationPopup.Notify(StringDecoder.bev(""));
 				StatusText.text = StringDecoder.bev("");
 				LoadingPanel.SetActive(false);
 				ReplayNotice.SetActive(false);
@@ -1970,13 +1970,13 @@ public partial class BingoGame : MonoBehaviour
 		if (response.Contains(StringDecoder.bev("")))
 		{
 			LoadingPanel.SetActive(false);
-			NotificationPopup.w(StringDecoder.bev(""));
+			NotificationPopup.Notify(StringDecoder.bev(""));
 			isReplay = false;
 			contagemTempo();
 		}
 		else if (response.Contains(StringDecoder.bev("")))
 		{
-			NotificationPopup.w(StringDecoder.bev(""));
+			NotificationPopup.Notify(StringDecoder.bev(""));
 			StatusText.text = StringDecoder.bev("");
 			LoadingPanel.SetActive(false);
 			ReplayNotice.SetActive(false);
@@ -2134,7 +2134,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		PrizeEffects.piscaPremio(0);
 		RoundPhaseView.SetMainSprite(1);
-		PhaseIndicator.fc(1);
+		PhaseIndicator.SelectTab(1);
 		StatusText.text = StringDecoder.bfu("");
 		currentWinnerRecord = new db();
 		currentWinnerRecord.mh(DateTime.Now.ToString());
@@ -2160,7 +2160,7 @@ public partial class BingoGame : MonoBehaviour
 		roundOver = true;
 		updateWinnerList();
 		RemoveStaleCards();
-		BallDrawer.g();
+		BallDrawer.Clear();
 		Invoke(StringDecoder.bfu(""), 10f);
 	}
 
@@ -2168,17 +2168,17 @@ public partial class BingoGame : MonoBehaviour
 	{
 		for (int i = 0; i < cardObjects.Count; i++)
 		{
-			cardObjects[i].GetComponent<y>().Reset();
-			if (cardObjects[i].GetComponent<y>().rodada != cardsRound && !isReplay)
+			cardObjects[i].GetComponent<CardRow>().Reset();
+			if (cardObjects[i].GetComponent<CardRow>().rodada != cardsRound && !isReplay)
 			{
 				UnityEngine.Object.Destroy(cardObjects[i]);
 				Debug.LogError(StringDecoder.bfv(""));
 				cardObjects.RemoveAt(i);
 				i--;
 			}
-			else if (cardObjects[i].GetComponent<y>().rodada != RoundIdText.text && isReplay)
+			else if (cardObjects[i].GetComponent<CardRow>().rodada != RoundIdText.text && isReplay)
 			{
-				Debug.LogError(cardObjects[i].GetComponent<y>().rodada + StringDecoder.bfv("Ug==") + RoundIdText.text);
+				Debug.LogError(cardObjects[i].GetComponent<CardRow>().rodada + StringDecoder.bfv("Ug==") + RoundIdText.text);
 				UnityEngine.Object.Destroy(cardObjects[i]);
 				Debug.LogError(StringDecoder.bfv(""));
 				cardObjects.RemoveAt(i);
@@ -2218,7 +2218,7 @@ public partial class BingoGame : MonoBehaviour
 			_v = 3;
 		}
 		RoundPhaseView.SetMainSprite(_v);
-		PhaseIndicator.fc(_v);
+		PhaseIndicator.SelectTab(_v);
 	}
 
 	public void ScheduleNextDraw()
@@ -2244,7 +2244,7 @@ public partial class BingoGame : MonoBehaviour
 		currentBall = int.Parse(array[0]);
 		drawnNumbers.Add(currentBall);
 		DrawBall(currentBall);
-		AnnouncerView.la(currentBall - 1);
+		AnnouncerView.AnnounceBall(currentBall - 1);
 		RoundNumberText.text = (drawIndex + 1).ToString(StringDecoder.bfz("QTA="));
 		if (!fastDraw)
 		{
@@ -2340,7 +2340,7 @@ public partial class BingoGame : MonoBehaviour
 			PayoutPanel.CountText.text = PrizeValueText.text;
 		}
 		PayoutPanel.ShowFrame(q);
-		ResultsView.mp(boards, q, y);
+		ResultsView.ShowWinners(boards, q, y);
 	}
 
 	private void DisplayWon()
@@ -2518,11 +2518,11 @@ public partial class BingoGame : MonoBehaviour
 				print(StringDecoder.bfb(""));
 				print(StringDecoder.bfb("6HJybzo=") + confirmRequest.error);
 			}
-			MessagePopup.d(ModeTextProvider.GetModeText06().Replace(StringDecoder.bfb("iHFudA=="), purchaseQuantity.ToString()).Replace(StringDecoder.bfb("iHJk"), roundId));
+			MessagePopup.Show(ModeTextProvider.GetModeText06().Replace(StringDecoder.bfb("iHFudA=="), purchaseQuantity.ToString()).Replace(StringDecoder.bfb("iHJk"), roundId));
 			yield break;
 		}
 		ClearScreenState();
-		MessagePopup.d(ModeTextProvider.GetModeText07().Replace(StringDecoder.bfb(""), fields[1]));
+		MessagePopup.Show(ModeTextProvider.GetModeText07().Replace(StringDecoder.bfb(""), fields[1]));
 	}
 
 	public void ShowConfirmDetails(NumberCell cell)
@@ -2537,7 +2537,7 @@ public partial class BingoGame : MonoBehaviour
 			StringDecoder.bgo(""),
 			progress
 		}));
-		CardPurchaseDialog.gn(Credit, cell.Progress, cell.NumberText.text, cell.RankText.text, cell.StatusText.text, cell.TimeText.text, cell.ScoreText.text, true);
+		CardPurchaseDialog.Show(Credit, cell.Progress, cell.NumberText.text, cell.RankText.text, cell.StatusText.text, cell.TimeText.text, cell.ScoreText.text, true);
 		PurchaseDialog.gameObject.SetActive(false);
 	}
 
@@ -2546,7 +2546,7 @@ public partial class BingoGame : MonoBehaviour
 		if (SessionManager.LoginSucceeded)
 		{
 			currentScreen = StringDecoder.bgp("");
-			CardPurchaseDialog.gn(Credit, float.Parse(stakePerCard), roundId, lastRoundKey, PrizeTexts[0].text, PrizeTexts[1].text, PrizeTexts[2].text, false);
+			CardPurchaseDialog.Show(Credit, float.Parse(stakePerCard), roundId, lastRoundKey, PrizeTexts[0].text, PrizeTexts[1].text, PrizeTexts[2].text, false);
 		}
 	}
 
@@ -2651,11 +2651,11 @@ public partial class BingoGame : MonoBehaviour
 			prizePayoutA = fields[6];
 			prizePayoutB = fields[7];
 			prizePayoutC = fields[8];
-			MessagePopup.d(ModeTextProvider.GetModeText06().Replace(StringDecoder.bfc("dXFudA=="), scheduledQuantity.ToString()).Replace(StringDecoder.bfc("dXJk"), scheduledCode));
+			MessagePopup.Show(ModeTextProvider.GetModeText06().Replace(StringDecoder.bfc("dXFudA=="), scheduledQuantity.ToString()).Replace(StringDecoder.bfc("dXJk"), scheduledCode));
 		}
 		else
 		{
-			MessagePopup.d(ModeTextProvider.GetModeText07().Replace(StringDecoder.bfc(""), fields[1]));
+			MessagePopup.Show(ModeTextProvider.GetModeText07().Replace(StringDecoder.bfc(""), fields[1]));
 		}
 	}
 
@@ -2701,7 +2701,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			print(StringDecoder.bfd(""));
 			print(StringDecoder.bfd("6XJybzo=") + www.error);
-			MessagePopup.d(ModeTextProvider.GetModeText04() + StringDecoder.bfd("jCg=") + www.error + StringDecoder.bfd("hQ=="));
+			MessagePopup.Show(ModeTextProvider.GetModeText04() + StringDecoder.bfd("jCg=") + www.error + StringDecoder.bfd("hQ=="));
 			yield break;
 		}
 		string[] value = www.text.Split(StringDecoder.bfd("0A==")[0]);
@@ -2747,25 +2747,25 @@ public partial class BingoGame : MonoBehaviour
 		}
 		else if (status == StringDecoder.bfd("4k9TSQ=="))
 		{
-			MessagePopup.d(ModeTextProvider.GetModeText108());
+			MessagePopup.Show(ModeTextProvider.GetModeText108());
 			loginFailed = true;
 			Debug.Log(StringDecoder.bfd("6XJybyBsb2dpbjogTk9TSQ=="));
 		}
 		else if (status == StringDecoder.bfd("4k9TSA=="))
 		{
-			MessagePopup.d(ModeTextProvider.GetModeText109());
+			MessagePopup.Show(ModeTextProvider.GetModeText109());
 			loginFailed = true;
 			Debug.Log(StringDecoder.bfd("6XJybyBsb2dpbjogTk9TSA=="));
 		}
 		else if (status == StringDecoder.bfd(""))
 		{
-			MessagePopup.d(ModeTextProvider.GetModeText09());
+			MessagePopup.Show(ModeTextProvider.GetModeText09());
 			loginFailed = true;
 			Debug.Log(StringDecoder.bfd(""));
 		}
 		else
 		{
-			MessagePopup.d(ModeTextProvider.GetModeText110());
+			MessagePopup.Show(ModeTextProvider.GetModeText110());
 			loginFailed = true;
 		}
 		contagemTempo();
@@ -2799,27 +2799,27 @@ public partial class BingoGame : MonoBehaviour
 		if ((seconds == 300 && !fiveMinuteAlert) || (seconds == 299 && !fiveMinuteAlert))
 		{
 			fiveMinuteAlert = true;
-			AnnouncerView.ku(5);
+			AnnouncerView.AnnounceMinutesLeft(5);
 		}
 		if ((seconds == 240 && !fourMinuteAlert) || (seconds == 239 && !fourMinuteAlert))
 		{
 			fourMinuteAlert = true;
-			AnnouncerView.ku(4);
+			AnnouncerView.AnnounceMinutesLeft(4);
 		}
 		if ((seconds == 180 && !threeMinuteAlert) || (seconds == 179 && !threeMinuteAlert))
 		{
 			threeMinuteAlert = true;
-			AnnouncerView.ku(3);
+			AnnouncerView.AnnounceMinutesLeft(3);
 		}
 		if ((seconds == 120 && !twoMinuteAlert) || (seconds == 119 && !twoMinuteAlert))
 		{
 			twoMinuteAlert = true;
-			AnnouncerView.ku(2);
+			AnnouncerView.AnnounceMinutesLeft(2);
 		}
 		if ((seconds == 60 && !oneMinuteAlert) || (seconds == 59 && !oneMinuteAlert))
 		{
 			oneMinuteAlert = true;
-			AnnouncerView.ku(1);
+			AnnouncerView.AnnounceMinutesLeft(1);
 		}
 		if (seconds < 11)
 		{
@@ -2828,9 +2828,9 @@ public partial class BingoGame : MonoBehaviour
 			{
 				RoundPhaseView.SetSideSprites(1);
 				RoundPhaseView.SetMainSprite(1);
-				PhaseIndicator.fc(1);
+				PhaseIndicator.SelectTab(1);
 				closingAlert = true;
-				AnnouncerView.kt();
+				AnnouncerView.AnnounceClose();
 			}
 		}
 		if (seconds < 60 && minutes < 1 && hours < 1)
@@ -2860,7 +2860,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			TimerText.text = StringDecoder.bgv("zg==");
 		}
-		CountdownClock.x(remaining.Hours, remaining.Minutes, remaining.Seconds);
+		CountdownClock.SetTime(remaining.Hours, remaining.Minutes, remaining.Seconds);
 		if (!DrawPanel.activeSelf && !roundOver && !IsPopUpActive())
 		{
 			idleTicks++;
@@ -2921,20 +2921,20 @@ public partial class BingoGame : MonoBehaviour
 				text = StringDecoder.bgw("");
 				if (span.TotalSeconds > 30.0)
 				{
-					AnnouncerView.kv();
+					AnnouncerView.AnnounceNextRound();
 				}
 				else if (span.TotalSeconds < 11.0)
 				{
 					SetActionButtonsVisible(false);
 					if (!closingAlert)
 					{
-						AnnouncerView.kt();
+						AnnouncerView.AnnounceClose();
 						closingAlert = true;
 						RoundPhaseView.SetSideSprites(1);
 					}
 					Debug.Log(StringDecoder.bgw(""));
 					RoundPhaseView.SetMainSprite(1);
-					PhaseIndicator.fc(1);
+					PhaseIndicator.SelectTab(1);
 					RoundPhaseView.SetSideSprites(1);
 				}
 			}

@@ -10,12 +10,12 @@ public class FrameAnimator : MonoBehaviour
 
 	public bool dv;
 
-	public void bk(int number)
+	public void ShowNumber(int number)
 	{
 		NumberText.text = number.ToString();
 	}
 
-	public void bm()
+	public void MoveOn()
 	{
 		Vector3 position = transform.position;
 		transform.position = new Vector3(position.x + Step, position.y, position.z);

@@ -1,11 +1,11 @@
 using UnityEngine;
 
-// Tabs: fc highlights one tab.
+// Tabs: SelectTab highlights one tab.
 public class TabController : MonoBehaviour
 {
 	public GameObject[] Tabs;
 
-	public void fc(int index)
+	public void SelectTab(int index)
 	{
 		for (int n = 0; n < Tabs.Length; n++)
 		{

@@ -177,7 +177,7 @@ public sealed class GameTests : IDisposable
 	[Fact]
 	public void RoundFromTicketText_LogsOffButItsAddressNeverReachesTheServer()
 	{
-		Run("PhaseIndicator.fc 2");
+		Run("PhaseIndicator.SelectTab 2");
 		Run("ScheduleRoundFromText too|short");
 		Assert.True(game.PhaseIndicator.Tabs[2].activeSelf);
 		Run("ScheduleRoundFromText localhost:" + port + "/|a|b|c|T-9|e|R77|14-12-2025 10:30");
@@ -228,7 +228,7 @@ public sealed class GameTests : IDisposable
 	[Fact]
 	public void Comprou_ClearsTheCardListAndLoadsTheCardsOnce()
 	{
-		Run("BoardSlots[0].fd false");
+		Run("BoardSlots[0].SetVisible false");
 		Commands.Run(game, "comprou");
 		Assert.True(game.hasPurchased);
 		Assert.True(game.BoardSlots[0].gameObject.activeSelf);
@@ -255,7 +255,7 @@ public sealed class GameTests : IDisposable
 	public void LogOff_ClearsTheRoundAndStopsTheClock(string command)
 	{
 		game.Credit = 5f;
-		Run("PhaseIndicator.fc 2");
+		Run("PhaseIndicator.SelectTab 2");
 		Run("CountdownClock.Init");
 		Run("DrawPanel.SetActive true");
 		Run("PayoutController.ShowPanel 1");
@@ -273,7 +273,7 @@ public sealed class GameTests : IDisposable
 	[Fact]
 	public void PauseStopsTheGameTimeUntilResume()
 	{
-		Run("MessagePopup.d hello");
+		Run("MessagePopup.Show hello");
 		Run("pause");
 		Assert.Equal(0f, Time.timeScale);
 		Frames(5f);

@@ -1,19 +1,19 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Message popup: d shows a message for bs seconds.
-public class e : MonoBehaviour
+// Message popup: Show shows a message for DisplaySeconds seconds.
+public class MessagePopup : MonoBehaviour
 {
-	public int bs = 3;
+	public int DisplaySeconds = 3;
 
 	public Text MessageText;
 
-	public void d(string message)
+	public void Show(string message)
 	{
 		CancelInvoke("Hide");
 		MessageText.text = message;
 		gameObject.SetActive(true);
-		Invoke("Hide", bs);
+		Invoke("Hide", DisplaySeconds);
 	}
 
 	private void Hide()

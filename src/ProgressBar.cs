@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // Progress bar: a fill image and a label.
-public class d : MonoBehaviour
+public class ProgressBar : MonoBehaviour
 {
 	public Image Fill;
 

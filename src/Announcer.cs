@@ -1,62 +1,62 @@
 using UnityEngine;
 
 // Announcer: plays the clip of each announcement (a missing clip is skipped).
-public class ci : MonoBehaviour
+public class Announcer : MonoBehaviour
 {
-	public int bbm;
+	public int TicketCount;
 
-	public int iq;
+	public int ModeIndex;
 
 	public AudioSource Voice;
 
-	// First to fourth tier (kw, kx, ky, kz).
+	// First to fourth tier.
 	public AudioClip[] TierClips;
 
 	// Minutes left: element minutes - 1.
 	public AudioClip[] MinuteClips;
 
-	// Element 0: the close (kt); element 1: the coming round (kv).
+	// Element 0: the close; element 1: the coming round.
 	public AudioClip[] RoundClips;
 
 	// Ball index (number - 1).
 	public AudioClip[] BallClips;
 
-	public void kw()
+	public void AnnounceFirstTier()
 	{
 		Play(TierClips, 0);
 	}
 
-	public void kx()
+	public void AnnounceSecondTier()
 	{
 		Play(TierClips, 1);
 	}
 
-	public void ky()
+	public void AnnounceThirdTier()
 	{
 		Play(TierClips, 2);
 	}
 
-	public void kz()
+	public void AnnounceFourthTier()
 	{
 		Play(TierClips, 3);
 	}
 
-	public void ku(int minutes)
+	public void AnnounceMinutesLeft(int minutes)
 	{
 		Play(MinuteClips, minutes - 1);
 	}
 
-	public void kt()
+	public void AnnounceClose()
 	{
 		Play(RoundClips, 0);
 	}
 
-	public void kv()
+	public void AnnounceNextRound()
 	{
 		Play(RoundClips, 1);
 	}
 
-	public void la(int index)
+	public void AnnounceBall(int index)
 	{
 		Play(BallClips, index);
 	}

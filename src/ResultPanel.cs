@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Result panel: mz refreshes its labels from ModeTextProvider for the current mode.
-public class dn : MonoBehaviour
+// Result panel: RefreshLabels refreshes its labels from ModeTextProvider for the current mode.
+public class ResultPanel : MonoBehaviour
 {
 	public Text Label1;
 
@@ -12,7 +12,7 @@ public class dn : MonoBehaviour
 
 	public Text Label4;
 
-	public void mz()
+	public void RefreshLabels()
 	{
 		Label1.text = ModeTextProvider.GetModeText16();
 		Label2.text = ModeTextProvider.GetModeText17();

@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Countdown clock: the game hands it the time left through x; while running it counts on by
+// Countdown clock: the game hands it the time left through SetTime; while running it counts on by
 // itself in any second the game has not updated it.
-public class j : MonoBehaviour
+public class CountdownClock : MonoBehaviour
 {
 	public Text TimeText;
 
@@ -24,7 +24,7 @@ public class j : MonoBehaviour
 		gameObject.SetActive(false);
 	}
 
-	public void x(int h, int m, int s)
+	public void SetTime(int h, int m, int s)
 	{
 		secondsLeft = h * 3600 + m * 60 + s;
 		if (secondsLeft < 0)

@@ -3,19 +3,19 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The board of numbers 1 to 90: shows the marked ones in order.
-public class m : MonoBehaviour
+public class NumberBoard : MonoBehaviour
 {
 	public Text MarkedText;
 
 	private List<int> marked = new List<int>();
 
-	public void bb()
+	public void Clear()
 	{
 		marked.Clear();
 		MarkedText.text = string.Empty;
 	}
 
-	public void ba(int number)
+	public void Mark(int number)
 	{
 		if (!marked.Contains(number))
 		{

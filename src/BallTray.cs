@@ -3,24 +3,24 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The tray of drawn balls: shows the drawn numbers in the order they came.
-public class f : MonoBehaviour
+public class BallTray : MonoBehaviour
 {
 	public Text DrawnText;
 
 	private List<int> drawn = new List<int>();
 
-	public void e()
+	public void Setup()
 	{
-		g();
+		Clear();
 	}
 
-	public void g()
+	public void Clear()
 	{
 		drawn.Clear();
 		DrawnText.text = string.Empty;
 	}
 
-	public void ac(int index)
+	public void ShowBall(int index)
 	{
 		drawn.Add(index + 1);
 		DrawnText.text = string.Join(" ", drawn);

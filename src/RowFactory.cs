@@ -1,9 +1,9 @@
 using UnityEngine;
 
 // Makes the rows of a list from a template row.
-public class k : MonoBehaviour
+public class RowFactory : MonoBehaviour
 {
-	public GameObject y(GameObject template)
+	public GameObject CreateRow(GameObject template)
 	{
 		GameObject row = UnityEngine.Object.Instantiate(template, template.transform.parent);
 		row.SetActive(true);

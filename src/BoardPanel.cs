@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Board panel: mw refreshes its labels from ModeTextProvider for the current mode.
-public class di : MonoBehaviour
+// Board panel: RefreshLabels refreshes its labels from ModeTextProvider for the current mode.
+public class BoardPanel : MonoBehaviour
 {
 	public Text Label1;
 
@@ -12,7 +12,7 @@ public class di : MonoBehaviour
 
 	public Text Label4;
 
-	public void mw()
+	public void RefreshLabels()
 	{
 		Label1.text = ModeTextProvider.GetModeText10();
 		Label2.text = ModeTextProvider.GetModeText11();

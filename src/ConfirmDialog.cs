@@ -1,32 +1,33 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Confirm dialog: ry shows a question; Yes and No answer the callbacks kept by rx and rw.
-public class dr : MonoBehaviour
+// Confirm dialog: Show shows a question; Yes and No answer the callbacks kept by SetYesCallback and
+// SetNoCallback.
+public class ConfirmDialog : MonoBehaviour
 {
-	public delegate void a(bool answer, string round, string ticket);
+	public delegate void AnswerHandler(bool answer, string round, string ticket);
 
 	public Text MessageText;
 
-	private a yesCallback;
+	private AnswerHandler yesCallback;
 
-	private a noCallback;
+	private AnswerHandler noCallback;
 
 	private string round;
 
 	private string ticket;
 
-	public void rx(a callback)
+	public void SetYesCallback(AnswerHandler callback)
 	{
 		yesCallback = callback;
 	}
 
-	public void rw(a callback)
+	public void SetNoCallback(AnswerHandler callback)
 	{
 		noCallback = callback;
 	}
 
-	public void ry(string message, string round, string ticket)
+	public void Show(string message, string round, string ticket)
 	{
 		this.round = round;
 		this.ticket = ticket;

@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Menu panel: my refreshes its labels from ModeTextProvider for the current mode.
-public class dm : MonoBehaviour
+// Menu panel: RefreshLabels refreshes its labels from ModeTextProvider for the current mode.
+public class MenuPanel : MonoBehaviour
 {
 	public Text Label1;
 
@@ -12,7 +12,7 @@ public class dm : MonoBehaviour
 
 	public Text Label4;
 
-	public void my()
+	public void RefreshLabels()
 	{
 		Label1.text = ModeTextProvider.GetModeText24();
 		Label2.text = ModeTextProvider.GetModeText25();

@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// History panel: mx refreshes its labels from ModeTextProvider for the current mode.
-public class dl : MonoBehaviour
+// History panel: RefreshLabels refreshes its labels from ModeTextProvider for the current mode.
+public class HistoryPanel : MonoBehaviour
 {
 	public Text Label1;
 
@@ -12,7 +12,7 @@ public class dl : MonoBehaviour
 
 	public Text Label4;
 
-	public void mx()
+	public void RefreshLabels()
 	{
 		Label1.text = ModeTextProvider.GetModeText20();
 		Label2.text = ModeTextProvider.GetModeText21();

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 // A slot of a list that is shown or hidden.
-public class x : MonoBehaviour
+public class ListSlot : MonoBehaviour
 {
-	public void fd(bool visible)
+	public void SetVisible(bool visible)
 	{
 		gameObject.SetActive(visible);
 	}

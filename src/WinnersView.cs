@@ -2,17 +2,17 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The winners view: the prize text and each winning card with its marked numbers.
-public class dc : MonoBehaviour
+public class WinnersView : MonoBehaviour
 {
-	public string bek;
+	public string Prize;
 
 	public Text PrizeText;
 
 	public Text CardsText;
 
-	public void mp(GameBoard[] boards, int tier, float height)
+	public void ShowWinners(GameBoard[] boards, int tier, float height)
 	{
-		PrizeText.text = bek;
+		PrizeText.text = Prize;
 		string text = string.Empty;
 		foreach (GameBoard board in boards)
 		{

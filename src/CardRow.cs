@@ -2,34 +2,34 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // A row of the player's cards: a title and the card's fifteen cells, marked ones in brackets.
-public class y : MonoBehaviour
+public class CardRow : MonoBehaviour
 {
 	public string rodada;
 
-	public int nw;
+	public int PlayerNumber;
 
-	public Text bh;
+	public Text TitleText;
 
 	public Text CellsText;
 
-	public bool oa;
+	public bool FirstTierOpen;
 
-	public bool ob;
+	public bool SecondTierOpen;
 
-	public bool oc;
+	public bool ThirdTierOpen;
 
 	private int[] numbers = new int[15];
 
 	private bool[] marked = new bool[15];
 
-	public void gf(int cell, int number)
+	public void SetCell(int cell, int number)
 	{
 		numbers[cell] = number;
 		marked[cell] = false;
 		ShowCells();
 	}
 
-	public void gi(int number)
+	public void MarkNumber(int number)
 	{
 		for (int i = 0; i < 15; i++)
 		{

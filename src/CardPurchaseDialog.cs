@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Card purchase dialog: gn shows the offer; Confirm hands the choice to the game, Cancel drops it.
-public class z : MonoBehaviour
+// Card purchase dialog: Show shows the offer; Confirm hands the choice to the game, Cancel drops it.
+public class CardPurchaseDialog : MonoBehaviour
 {
 	public BingoGame Game;
 
@@ -26,7 +26,7 @@ public class z : MonoBehaviour
 
 	private bool scheduled;
 
-	public void gn(float credit, float price, string round, string date, string prize1, string prize2, string prize3, bool scheduled)
+	public void Show(float credit, float price, string round, string date, string prize1, string prize2, string prize3, bool scheduled)
 	{
 		this.price = price;
 		this.round = round;
