@@ -175,7 +175,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private bool thirdTierWon;
 
-	private db currentWinnerRecord;
+	private WinnerRecord currentWinnerRecord;
 
 	private bool prizeFound;
 
@@ -325,9 +325,9 @@ public partial class BingoGame : MonoBehaviour
 
 	private List<GameBoard> localCards = new List<GameBoard>();
 
-	public List<t> prizeTiers = new List<t>();
+	public List<PrizeLine> prizeTiers = new List<PrizeLine>();
 
-	public List<t> winningTiers = new List<t>();
+	public List<PrizeLine> winningTiers = new List<PrizeLine>();
 
 	private int currentTier = -1;
 
@@ -391,7 +391,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private bool autoRefresh = true;
 
-	public u fantasia = new u();
+	public PrizeNames fantasia = new PrizeNames();
 
 	private List<GameBoard> roundCards = new List<GameBoard>();
 
@@ -429,11 +429,11 @@ public partial class BingoGame : MonoBehaviour
 		Debug.Log(text + StringDecoder.bep("Sg==") + url);
 		if (text.Substring(0, 2) == StringDecoder.bep("JUs="))
 		{
-			string[] array = text.Split(StringDecoder.bep("Fg==")[0]);
-			ModeTextProvider.SetMode(int.Parse(array[1]));
+			string[] fields = text.Split(StringDecoder.bep("Fg==")[0]);
+			ModeTextProvider.SetMode(int.Parse(fields[1]));
 			StatusText.text = ModeTextProvider.GetModeText46();
-			modeIndex = int.Parse(array[4]);
-			ticketCount = int.Parse(array[5]);
+			modeIndex = int.Parse(fields[4]);
+			ticketCount = int.Parse(fields[5]);
 			AnnouncerView.TicketCount = ticketCount;
 			AnnouncerView.ModeIndex = modeIndex;
 			if (modeIndex == 0)
@@ -491,8 +491,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private void turnAllButtons(bool state)
 	{
-		Button[] array = NumberButtons;
-		foreach (Button button in array)
+		foreach (Button button in NumberButtons)
 		{
 			button.interactable = state;
 		}
@@ -510,23 +509,23 @@ public partial class BingoGame : MonoBehaviour
 
 	private void GenerateFromGame()
 	{
-		int num = 1;
-		foreach (GameBoard item in playerCards)
+		int rowNumber = 1;
+		foreach (GameBoard card in playerCards)
 		{
-			if (item.rodada == RoundIdText.text)
+			if (card.rodada == RoundIdText.text)
 			{
 				GameObject gameObject = RowFactory.CreateRow(ListRowTemplate);
 				cardObjects.Add(gameObject);
-				gameObject.SetActive(value: true);
-				gameObject.GetComponent<CardRow>().rodada = item.rodada;
-				gameObject.GetComponent<CardRow>().PlayerNumber = item.PlayerNumber;
-				gameObject.GetComponent<CardRow>().TitleText.text = StringDecoder.bfh("gA==") + item.MarkCount + ")   " + item.PlayerNumber + "   " + item.rodada;
+				gameObject.SetActive(true);
+				gameObject.GetComponent<CardRow>().rodada = card.rodada;
+				gameObject.GetComponent<CardRow>().PlayerNumber = card.PlayerNumber;
+				gameObject.GetComponent<CardRow>().TitleText.text = StringDecoder.bfh("gA==") + card.MarkCount + ")   " + card.PlayerNumber + "   " + card.rodada;
 				for (int j = 0; j < 15; j++)
 				{
-					gameObject.GetComponent<CardRow>().SetCell(j, item.CardNumbers[j]);
+					gameObject.GetComponent<CardRow>().SetCell(j, card.CardNumbers[j]);
 				}
-				num++;
-				if (num > maxVisibleCards)
+				rowNumber++;
+				if (rowNumber > maxVisibleCards)
 				{
 					break;
 				}
@@ -534,8 +533,8 @@ public partial class BingoGame : MonoBehaviour
 		}
 		try
 		{
-			float num2 = float.Parse(stakePerCard) * playerCards.Count;
-			TotalPrizeText.text = FormatMoney(num2);
+			float total = float.Parse(stakePerCard) * playerCards.Count;
+			TotalPrizeText.text = FormatMoney(total);
 			TotalPrizeText.color = Color.yellow;
 			PrizeAmountText.color = Color.yellow;
 			SubtotalOutline.enabled = true;
@@ -725,9 +724,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			share = thirdPrizeValue / winnerCount;
 			AnnouncerView.AnnounceFirstTier();
-			if (fantasia.et())
+			if (fantasia.IsOn())
 			{
-				prizeText = fantasia.eu();
+				prizeText = fantasia.GetFirstName();
 			}
 			else
 			{
@@ -738,9 +737,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			share = secondPrizeValue / winnerCount;
 			AnnouncerView.AnnounceSecondTier();
-			if (fantasia.et())
+			if (fantasia.IsOn())
 			{
-				prizeText = fantasia.ew();
+				prizeText = fantasia.GetSecondName();
 			}
 			else
 			{
@@ -751,9 +750,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			share = firstPrizeValue / winnerCount;
 			AnnouncerView.AnnounceThirdTier();
-			if (fantasia.et())
+			if (fantasia.IsOn())
 			{
-				prizeText = fantasia.ey();
+				prizeText = fantasia.GetThirdName();
 			}
 			else
 			{
@@ -764,16 +763,16 @@ public partial class BingoGame : MonoBehaviour
 		{
 			share = (firstPrizeValue + totalPrizeValue) / winnerCount;
 			AnnouncerView.AnnounceFourthTier();
-			if (fantasia.et())
+			if (fantasia.IsOn())
 			{
-				prizeText = fantasia.ey();
+				prizeText = fantasia.GetThirdName();
 			}
 			else
 			{
 				prizeText = share.ToString(StringDecoder.bfk("hQ=="), culture).Replace(StringDecoder.bfk("tCQ="), string.Empty);
 			}
 		}
-		if (fantasia.et())
+		if (fantasia.IsOn())
 		{
 			if (winnerCount > 1)
 			{
@@ -793,15 +792,15 @@ public partial class BingoGame : MonoBehaviour
 			boards[i].PlayerNumber = winners[i].PlayerNumber;
 			if (tier == 0)
 			{
-				currentWinnerRecord.mi().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
+				currentWinnerRecord.GetFirstTierWinners().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
 			}
 			if (tier == 1)
 			{
-				currentWinnerRecord.mk().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
+				currentWinnerRecord.GetSecondTierWinners().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
 			}
 			if (tier == 2 || tier == 3)
 			{
-				currentWinnerRecord.mm().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
+				currentWinnerRecord.GetThirdTierWinners().Add(boards[i].PlayerName + StringDecoder.bfk("xi0g") + boards[i].PlayerNumber);
 			}
 			for (int n = 0; n < 15; n++)
 			{
@@ -943,7 +942,7 @@ public partial class BingoGame : MonoBehaviour
 		SetActionButtonsVisible(true);
 		RoundPhaseView.SetSideSprites(0);
 		NumberBoard.Clear();
-		RoundStartPanel.SetActive(value: false);
+		RoundStartPanel.SetActive(false);
 		RoundNumberText.text = StringDecoder.bfl("oA==");
 		fastDraw = false;
 		CardBoardView.HideAll();
@@ -993,12 +992,12 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (Input.GetKeyDown(KeyCode.F3))
 		{
-			currentWinnerRecord = new db();
-			currentWinnerRecord.mf(StringDecoder.bfm("TDk5"));
-			currentWinnerRecord.mh(DateTime.Now.ToString());
-			currentWinnerRecord.mi().Add(StringDecoder.bfm("MjE="));
-			currentWinnerRecord.mk().Add(StringDecoder.bfm("MjI="));
-			currentWinnerRecord.mm().Add(StringDecoder.bfm("MjM="));
+			currentWinnerRecord = new WinnerRecord();
+			currentWinnerRecord.SetRound(StringDecoder.bfm("TDk5"));
+			currentWinnerRecord.SetDate(DateTime.Now.ToString());
+			currentWinnerRecord.GetFirstTierWinners().Add(StringDecoder.bfm("MjE="));
+			currentWinnerRecord.GetSecondTierWinners().Add(StringDecoder.bfm("MjI="));
+			currentWinnerRecord.GetThirdTierWinners().Add(StringDecoder.bfm("MjM="));
 			HistoryStore.entries.Add(currentWinnerRecord);
 			HistoryStore.Show();
 		}
@@ -1068,18 +1067,18 @@ public partial class BingoGame : MonoBehaviour
 	private void ApplyFantasyOptions(string[] options, string enabledFlag)
 	{
 		fantasia.isOn = options[3] == enabledFlag;
-		fantasia.ev(options[0]);
-		fantasia.ex(options[1]);
-		fantasia.ez(options[2]);
+		fantasia.SetFirstName(options[0]);
+		fantasia.SetSecondName(options[1]);
+		fantasia.SetThirdName(options[2]);
 	}
 
 	private void ShowPrizeTexts()
 	{
-		if (fantasia.et())
+		if (fantasia.IsOn())
 		{
-			PrizeTexts[0].text = fantasia.eu();
-			PrizeTexts[1].text = fantasia.ew();
-			PrizeTexts[2].text = fantasia.ey();
+			PrizeTexts[0].text = fantasia.GetFirstName();
+			PrizeTexts[1].text = fantasia.GetSecondName();
+			PrizeTexts[2].text = fantasia.GetThirdName();
 		}
 		else
 		{
@@ -1571,24 +1570,24 @@ public partial class BingoGame : MonoBehaviour
 		}
 	}
 
-	private void CommonValues(string[] d)
+	private void CommonValues(string[] values)
 	{
-		if (d.Length < 7)
+		if (values.Length < 7)
 		{
 			return;
 		}
-		string text = d[0];
-		float amount = float.Parse(d[1]);
-		float num = float.Parse(d[2]);
-		float amount2 = float.Parse(d[3]);
-		string rodada = d[4];
-		float num2 = float.Parse(d[5]);
+		string text = values[0];
+		float amount = float.Parse(values[1]);
+		float num = float.Parse(values[2]);
+		float amount2 = float.Parse(values[3]);
+		string rodada = values[4];
+		float num2 = float.Parse(values[5]);
 		float amount3 = amount;
-		if (d.Length >= 8)
+		if (values.Length >= 8)
 		{
-			amount3 = float.Parse(d[7]);
+			amount3 = float.Parse(values[7]);
 		}
-		t wonData = new t();
+		PrizeLine wonData = new PrizeLine();
 		wonData.rodada = rodada;
 		wonData.ei(FormatMoney(amount));
 		wonData.ek(FormatMoney(num2));
@@ -1597,9 +1596,9 @@ public partial class BingoGame : MonoBehaviour
 		wonData.eq(text);
 		wonData.eg(FormatMoney(amount3));
 		wonData.es(string.Empty);
-		if (d.Length >= 10 && int.Parse(d[8]) > 0)
+		if (values.Length >= 10 && int.Parse(values[8]) > 0)
 		{
-			wonData.es(ModeTextProvider.BuildTemplateText(d[8], d[9]));
+			wonData.es(ModeTextProvider.BuildTemplateText(values[8], values[9]));
 		}
 		prizeTiers.Add(wonData);
 		if (amount3 != amount)
@@ -1615,28 +1614,28 @@ public partial class BingoGame : MonoBehaviour
 			return;
 		}
 		parsingCards = true;
-		string[] array = roundData[10].Split(StringDecoder.bfr("sg==")[0]);
+		string[] entries = roundData[10].Split(StringDecoder.bfr("sg==")[0]);
 		roundCards.Clear();
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < entries.Length; i++)
 		{
-			string[] array2 = array[i].Split(StringDecoder.bfr("tQ==")[0]);
-			int num = int.Parse(array2[15]);
-			string text = array2[17];
+			string[] fields = entries[i].Split(StringDecoder.bfr("tQ==")[0]);
+			int playerNumber = int.Parse(fields[15]);
+			string playerName = fields[17];
 			GameBoard card = new GameBoard();
 			card.CardNumbers = new int[15];
-			int rodada = 1;
-			if (array2[18] == StringDecoder.bfr("pw=="))
+			int ticketNumber = 1;
+			if (fields[18] == StringDecoder.bfr("pw=="))
 			{
-				rodada = 0;
+				ticketNumber = 0;
 			}
 			card.MarkCount = i + 1;
 			for (int j = 0; j < 15; j++)
 			{
-				card.CardNumbers[j] = int.Parse(array2[j]);
+				card.CardNumbers[j] = int.Parse(fields[j]);
 			}
-			card.TicketNumber = rodada;
-			card.PlayerNumber = num;
-			card.PlayerName = text;
+			card.TicketNumber = ticketNumber;
+			card.PlayerNumber = playerNumber;
+			card.PlayerName = playerName;
 			roundCards.Add(card);
 		}
 		if (roundCards.Count < minPlayers)
@@ -2136,9 +2135,9 @@ public partial class BingoGame : MonoBehaviour
 		RoundPhaseView.SetMainSprite(1);
 		PhaseIndicator.SelectTab(1);
 		StatusText.text = StringDecoder.bfu("");
-		currentWinnerRecord = new db();
-		currentWinnerRecord.mh(DateTime.Now.ToString());
-		currentWinnerRecord.mf(RoundIdText.text);
+		currentWinnerRecord = new WinnerRecord();
+		currentWinnerRecord.SetDate(DateTime.Now.ToString());
+		currentWinnerRecord.SetRound(RoundIdText.text);
 		RoundStartPanel.SetActive(false);
 		currentScreen = StringDecoder.bfu("");
 		drawIndex = 0;
@@ -2208,17 +2207,17 @@ public partial class BingoGame : MonoBehaviour
 		PriceText.enabled = !PriceText.enabled;
 	}
 
-	public void ShowRoundOptions(int _v)
+	public void ShowRoundOptions(int tier)
 	{
 		ScheduleNextDraw();
-		Debug.Log("commandat - user" + _v);
-		_v += 2;
-		if (_v > 3)
+		Debug.Log("commandat - user" + tier);
+		tier += 2;
+		if (tier > 3)
 		{
-			_v = 3;
+			tier = 3;
 		}
-		RoundPhaseView.SetMainSprite(_v);
-		PhaseIndicator.SelectTab(_v);
+		RoundPhaseView.SetMainSprite(tier);
+		PhaseIndicator.SelectTab(tier);
 	}
 
 	public void ScheduleNextDraw()
@@ -2240,8 +2239,8 @@ public partial class BingoGame : MonoBehaviour
 			DisplayWon();
 			return;
 		}
-		string[] array = drawSequence[drawIndex].Split(StringDecoder.bfz("Sg==")[0]);
-		currentBall = int.Parse(array[0]);
+		string[] fields = drawSequence[drawIndex].Split(StringDecoder.bfz("Sg==")[0]);
+		currentBall = int.Parse(fields[0]);
 		drawnNumbers.Add(currentBall);
 		DrawBall(currentBall);
 		AnnouncerView.AnnounceBall(currentBall - 1);
@@ -2252,7 +2251,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (drawIndex + 1 == totalRounds)
 		{
-			RoundStartPanel.SetActive(value: true);
+			RoundStartPanel.SetActive(true);
 			CancelInvoke("contagemTempo");
 			PriceText.enabled = true;
 			PrizeValueText.enabled = true;
@@ -2332,15 +2331,15 @@ public partial class BingoGame : MonoBehaviour
 		ShowWinnerTier(winnerTier);
 	}
 
-	private void ShowPayout(GameBoard[] boards, int q, float y)
+	private void ShowPayout(GameBoard[] boards, int tier, float height)
 	{
 		PayoutPanel.Delay = 3f;
-		if (q == 3)
+		if (tier == 3)
 		{
 			PayoutPanel.CountText.text = PrizeValueText.text;
 		}
-		PayoutPanel.ShowFrame(q);
-		ResultsView.ShowWinners(boards, q, y);
+		PayoutPanel.ShowFrame(tier);
+		ResultsView.ShowWinners(boards, tier, height);
 	}
 
 	private void DisplayWon()
@@ -2566,23 +2565,23 @@ public partial class BingoGame : MonoBehaviour
 		CardPurchaseDialog.gameObject.SetActive(false);
 	}
 
-	public void HandlePurchaseChoice(int _set, string _code, float _amount, bool scheduled)
+	public void HandlePurchaseChoice(int quantity, string round, float amount, bool scheduled)
 	{
 		if (scheduled)
 		{
 			Debug.Log(string.Concat(new object[7]
 			{
 				StringDecoder.bgs(""),
-				_set,
+				quantity,
 				StringDecoder.bgs(""),
-				_amount,
+				amount,
 				StringDecoder.bgs(""),
-				_code,
+				round,
 				StringDecoder.bgs("")
 			}));
-			scheduledCode = _code;
-			scheduledQuantity = _set;
-			scheduledPrice = _amount;
+			scheduledCode = round;
+			scheduledQuantity = quantity;
+			scheduledPrice = amount;
 			StartCoroutine(StringDecoder.bgs(""));
 		}
 		else
@@ -2590,14 +2589,14 @@ public partial class BingoGame : MonoBehaviour
 			Debug.Log(string.Concat(new object[7]
 			{
 				StringDecoder.bgs(""),
-				_set,
+				quantity,
 				StringDecoder.bgs(""),
-				_amount,
+				amount,
 				StringDecoder.bgs(""),
-				_code,
+				round,
 				StringDecoder.bgs("")
 			}));
-			ConfirmPurchase(_set, _amount);
+			ConfirmPurchase(quantity, amount);
 		}
 		CardPurchaseDialog.gameObject.SetActive(false);
 	}

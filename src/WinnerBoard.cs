@@ -5,23 +5,23 @@ using UnityEngine.UI;
 // The winners' history: one block per round with the winners of each tier.
 public class WinnerBoard : MonoBehaviour
 {
-	public List<db> entries = new List<db>();
+	public List<WinnerRecord> entries = new List<WinnerRecord>();
 
 	public Text ListText;
 
 	public void Show()
 	{
 		string text = string.Empty;
-		foreach (db entry in entries)
+		foreach (WinnerRecord entry in entries)
 		{
 			if (text.Length > 0)
 			{
 				text += "\n";
 			}
 			text += entry.GetRound() + " " + entry.GetDate();
-			text += "\n1: " + string.Join(", ", entry.mi());
-			text += "\n2: " + string.Join(", ", entry.mk());
-			text += "\n3: " + string.Join(", ", entry.mm());
+			text += "\n1: " + string.Join(", ", entry.GetFirstTierWinners());
+			text += "\n2: " + string.Join(", ", entry.GetSecondTierWinners());
+			text += "\n3: " + string.Join(", ", entry.GetThirdTierWinners());
 		}
 		ListText.text = text;
 	}

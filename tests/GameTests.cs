@@ -242,10 +242,10 @@ public sealed class GameTests : IDisposable
 	public void F3_AddsAnEntryToTheWinnersHistoryAndShowsIt()
 	{
 		Run("key F3");
-		db entry = Assert.Single(game.HistoryStore.entries);
-		Assert.Single(entry.mi());
-		Assert.Single(entry.mk());
-		Assert.Single(entry.mm());
+		WinnerRecord entry = Assert.Single(game.HistoryStore.entries);
+		Assert.Single(entry.GetFirstTierWinners());
+		Assert.Single(entry.GetSecondTierWinners());
+		Assert.Single(entry.GetThirdTierWinners());
 		Assert.Contains(entry.GetDate(), game.HistoryStore.ListText.text);
 	}
 

@@ -1,5 +1,5 @@
 // Optional prize names that replace the prize values when on.
-public class u
+public class PrizeNames
 {
 	public bool isOn;
 
@@ -9,37 +9,37 @@ public class u
 
 	private string thirdName = string.Empty;
 
-	public bool et()
+	public bool IsOn()
 	{
 		return isOn;
 	}
 
-	public void ev(string name)
+	public void SetFirstName(string name)
 	{
 		firstName = name;
 	}
 
-	public string eu()
+	public string GetFirstName()
 	{
 		return firstName;
 	}
 
-	public void ex(string name)
+	public void SetSecondName(string name)
 	{
 		secondName = name;
 	}
 
-	public string ew()
+	public string GetSecondName()
 	{
 		return secondName;
 	}
 
-	public void ez(string name)
+	public void SetThirdName(string name)
 	{
 		thirdName = name;
 	}
 
-	public string ey()
+	public string GetThirdName()
 	{
 		return thirdName;
 	}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 // One round in the winners' history: its round, its date and the winners of the three tiers.
-public class db
+public class WinnerRecord
 {
 	private string round = string.Empty;
 
@@ -13,7 +13,7 @@ public class db
 
 	private List<string> thirdTier = new List<string>();
 
-	public void mf(string value)
+	public void SetRound(string value)
 	{
 		round = value;
 	}
@@ -23,7 +23,7 @@ public class db
 		return round;
 	}
 
-	public void mh(string value)
+	public void SetDate(string value)
 	{
 		date = value;
 	}
@@ -33,17 +33,17 @@ public class db
 		return date;
 	}
 
-	public List<string> mi()
+	public List<string> GetFirstTierWinners()
 	{
 		return firstTier;
 	}
 
-	public List<string> mk()
+	public List<string> GetSecondTierWinners()
 	{
 		return secondTier;
 	}
 
-	public List<string> mm()
+	public List<string> GetThirdTierWinners()
 	{
 		return thirdTier;
 	}

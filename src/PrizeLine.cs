@@ -1,5 +1,5 @@
 // A prize line of the round; the setters keep their values.
-public class t
+public class PrizeLine
 {
 	public string rodada;
 
