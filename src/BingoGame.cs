@@ -514,15 +514,15 @@ public partial class BingoGame : MonoBehaviour
 		{
 			if (card.rodada == RoundIdText.text)
 			{
-				GameObject gameObject = RowFactory.CreateRow(ListRowTemplate);
-				cardObjects.Add(gameObject);
-				gameObject.SetActive(true);
-				gameObject.GetComponent<CardRow>().rodada = card.rodada;
-				gameObject.GetComponent<CardRow>().PlayerNumber = card.PlayerNumber;
-				gameObject.GetComponent<CardRow>().TitleText.text = StringDecoder.bfh("gA==") + card.MarkCount + ")   " + card.PlayerNumber + "   " + card.rodada;
+				GameObject row = RowFactory.CreateRow(ListRowTemplate);
+				cardObjects.Add(row);
+				row.SetActive(true);
+				row.GetComponent<CardRow>().rodada = card.rodada;
+				row.GetComponent<CardRow>().PlayerNumber = card.PlayerNumber;
+				row.GetComponent<CardRow>().TitleText.text = StringDecoder.bfh("gA==") + card.Position + ")   " + card.PlayerNumber + "   " + card.rodada;
 				for (int j = 0; j < 15; j++)
 				{
-					gameObject.GetComponent<CardRow>().SetCell(j, card.CardNumbers[j]);
+					row.GetComponent<CardRow>().SetCell(j, card.CardNumbers[j]);
 				}
 				rowNumber++;
 				if (rowNumber > maxVisibleCards)
@@ -600,7 +600,7 @@ public partial class BingoGame : MonoBehaviour
 			CardRow row = cardObjects[k].GetComponent<CardRow>();
 			row.Reset();
 			row.PlayerNumber = playerCards[k].PlayerNumber;
-			row.TitleText.text = StringDecoder.bfj("4Q==") + playerCards[k].MarkCount + StringDecoder.bfj("") + row.PlayerNumber + StringDecoder.bfj("") + row.rodada;
+			row.TitleText.text = StringDecoder.bfj("4Q==") + playerCards[k].Position + StringDecoder.bfj("") + row.PlayerNumber + StringDecoder.bfj("") + row.rodada;
 			row.FirstTierOpen = !firstTierWon;
 			row.SecondTierOpen = !secondTierWon;
 			row.ThirdTierOpen = !thirdTierWon;
@@ -1628,7 +1628,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				ticketNumber = 0;
 			}
-			card.MarkCount = i + 1;
+			card.Position = i + 1;
 			for (int j = 0; j < 15; j++)
 			{
 				card.CardNumbers[j] = int.Parse(fields[j]);
@@ -1931,7 +1931,7 @@ public partial class BingoGame : MonoBehaviour
 					int index = playerCards.Count + 1;
 					foreach (GameBoard card in localCards)
 					{
-						card.MarkCount = index;
+						card.Position = index;
 						playerCards.Add(card);
 						playerCardIds.Add(card.PlayerNumber);
 						index++;
@@ -2029,7 +2029,7 @@ public partial class BingoGame : MonoBehaviour
 						int number = int.Parse(values[0]);
 						GameBoard card = new GameBoard();
 						card.CardNumbers = new int[15];
-						card.MarkCount = i + 1;
+						card.Position = i + 1;
 						bool hasRound = false;
 						if (values.Length >= 17)
 						{
@@ -2080,7 +2080,7 @@ public partial class BingoGame : MonoBehaviour
 				int index = playerCards.Count + 1;
 				foreach (GameBoard localCard in localCards)
 				{
-					localCard.MarkCount = index;
+					localCard.Position = index;
 					playerCards.Add(localCard);
 					playerCardIds.Add(localCard.PlayerNumber);
 					index++;
@@ -2092,13 +2092,13 @@ public partial class BingoGame : MonoBehaviour
 		if (!SessionManager.LoginSucceeded)
 		{
 			Debug.LogError(StringDecoder.bey("amw="));
-			int index2 = playerCards.Count + 1;
-			foreach (GameBoard localCard2 in localCards)
+			int index = playerCards.Count + 1;
+			foreach (GameBoard localCard in localCards)
 			{
-				localCard2.MarkCount = index2;
-				playerCards.Add(localCard2);
-				playerCardIds.Add(localCard2.PlayerNumber);
-				index2++;
+				localCard.Position = index;
+				playerCards.Add(localCard);
+				playerCardIds.Add(localCard.PlayerNumber);
+				index++;
 			}
 			refreshState();
 			GenerateFromGame();

@@ -10,7 +10,7 @@ public class GameBoard : UnityEngine.Object
 	public string PlayerName;
 
 	// The card's place in its list, set by the game.
-	public int MarkCount;
+	public int Position;
 
 	public int TicketNumber;
 
