@@ -19,7 +19,7 @@ public partial class BingoGame
 		if (fields.Length > 1 && float.TryParse(fields[1], out credit))
 		{
 			Credit = credit;
-			SessionManager.DelaySeconds = Credit;
+			SessionManager.Balance = Credit;
 			BalanceText.text = FormatMoney(Credit);
 		}
 	}

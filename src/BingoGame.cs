@@ -482,7 +482,7 @@ public partial class BingoGame : MonoBehaviour
 		SessionManager.DeviceId = deviceIdProvider.GetDeviceId().Replace(StringDecoder.bfg("Eg=="), string.Empty).Replace(StringDecoder.bfg("BQ=="), string.Empty);
 		Debug.Log("uid:" + SessionManager.DeviceId);
 		SessionManager.LoginSucceeded = false;
-		SessionManager.DelaySeconds = 0f;
+		SessionManager.Balance = 0f;
 		Credit = 0f;
 		StartSession();
 		SetActionButtonsVisible(true);
@@ -1005,13 +1005,13 @@ public partial class BingoGame : MonoBehaviour
 
 	public string BuildRequestQuery()
 	{
-		SessionManager.PendingKey = SessionManager.HashSha1(SessionManager.AuthCode + SessionManager.AppKey);
+		SessionManager.PasswordHash = SessionManager.HashSha1(SessionManager.Password + SessionManager.AppKey);
 		string @string = PlayerPrefs.GetString(StringDecoder.bfn("TWV2ZW5kYQ=="), string.Empty);
 		string user = WWW.EscapeURL(SessionManager.User ?? string.Empty);
-		string text = StringDecoder.bfn("ST0=") + SessionManager.ClientVersion + StringDecoder.bfn("GXVuPQ==") + user + StringDecoder.bfn("GXB3PQ==") + SessionManager.PendingKey + StringDecoder.bfn("GWRpZD0=") + SessionManager.DeviceId + StringDecoder.bfn("GXJ2PQ==") + @string;
+		string text = StringDecoder.bfn("ST0=") + SessionManager.ClientVersion + StringDecoder.bfn("GXVuPQ==") + user + StringDecoder.bfn("GXB3PQ==") + SessionManager.PasswordHash + StringDecoder.bfn("GWRpZD0=") + SessionManager.DeviceId + StringDecoder.bfn("GXJ2PQ==") + @string;
 		if (@string.Length < 1)
 		{
-			text = StringDecoder.bfn("ST0=") + SessionManager.ClientVersion + StringDecoder.bfn("GXVuPQ==") + user + StringDecoder.bfn("GXB3PQ==") + SessionManager.PendingKey + StringDecoder.bfn("GWRpZD0=") + SessionManager.DeviceId;
+			text = StringDecoder.bfn("ST0=") + SessionManager.ClientVersion + StringDecoder.bfn("GXVuPQ==") + user + StringDecoder.bfn("GXB3PQ==") + SessionManager.PasswordHash + StringDecoder.bfn("GWRpZD0=") + SessionManager.DeviceId;
 		}
 		return text;
 	}
@@ -1021,10 +1021,10 @@ public partial class BingoGame : MonoBehaviour
 		Clube = club;
 		DeviceIdProvider deviceIdProvider = new DeviceIdProvider();
 		SessionManager.DeviceId = deviceIdProvider.GetDeviceId().Replace(StringDecoder.bfo("ZA=="), string.Empty).Replace(StringDecoder.bfo("cw=="), string.Empty);
-		SessionManager.AuthCode = password;
+		SessionManager.Password = password;
 		SessionManager.User = user;
-		SessionManager.PendingKey = SessionManager.HashSha1(password + SessionManager.AppKey);
-		loginUrl = SessionManager.ServiceUrl + "version.php?user=" + WWW.EscapeURL(user ?? string.Empty) + StringDecoder.bfo("b3NpPQ==") + SessionManager.PendingKey + StringDecoder.bfo("b3Y9") + SessionManager.ClientVersion + StringDecoder.bfo("b2RpZD0=") + SessionManager.DeviceId + StringDecoder.bfo("b3J2PQ==") + WWW.EscapeURL(token ?? string.Empty);
+		SessionManager.PasswordHash = SessionManager.HashSha1(password + SessionManager.AppKey);
+		loginUrl = SessionManager.ServiceUrl + "version.php?user=" + WWW.EscapeURL(user ?? string.Empty) + StringDecoder.bfo("b3NpPQ==") + SessionManager.PasswordHash + StringDecoder.bfo("b3Y9") + SessionManager.ClientVersion + StringDecoder.bfo("b2RpZD0=") + SessionManager.DeviceId + StringDecoder.bfo("b3J2PQ==") + WWW.EscapeURL(token ?? string.Empty);
 		StartCoroutine(doLogin());
 	}
 
@@ -1693,15 +1693,15 @@ public partial class BingoGame : MonoBehaviour
 		{
 			revision = StringDecoder.beu("onJ2PQ==") + revision;
 		}
-		SessionManager.AuthCode = PlayerPrefs.GetString(StringDecoder.beu("92VuaGE="), StringDecoder.beu("6m9wYXNzeHg="));
-		SessionManager.PendingKey = SessionManager.HashSha1(SessionManager.AuthCode + SessionManager.AppKey);
+		SessionManager.Password = PlayerPrefs.GetString(StringDecoder.beu("92VuaGE="), StringDecoder.beu("6m9wYXNzeHg="));
+		SessionManager.PasswordHash = SessionManager.HashSha1(SessionManager.Password + SessionManager.AppKey);
 		string url = string.Concat(new string[10]
 		{
 			address,
 			StringDecoder.beu(""),
 			PlayerPrefs.GetString(StringDecoder.beu(""), StringDecoder.beu("")),
 			StringDecoder.beu("onNpPQ=="),
-			SessionManager.PendingKey,
+			SessionManager.PasswordHash,
 			StringDecoder.beu("onY9"),
 			SessionManager.ClientVersion,
 			StringDecoder.beu("omRpZD0="),
@@ -1746,8 +1746,8 @@ public partial class BingoGame : MonoBehaviour
 				SessionManager.RetryCount = int.Parse(fields[7]);
 				SessionManager.ReferralCode = fields[8];
 				SessionManager.PendingRequests = int.Parse(fields[9]);
-				SessionManager.DelaySeconds = float.Parse(fields[3]);
-				Credit = SessionManager.DelaySeconds;
+				SessionManager.Balance = float.Parse(fields[3]);
+				Credit = SessionManager.Balance;
 				BalanceText.text = FormatMoney(Credit);
 				SessionManager.LoginSucceeded = true;
 				SessionManager.User = PlayerPrefs.GetString(StringDecoder.beu(""), string.Empty);
@@ -2633,7 +2633,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			Credit = float.Parse(fields[4]);
 			BalanceText.text = FormatMoney(Credit);
-			SessionManager.DelaySeconds = Credit;
+			SessionManager.Balance = Credit;
 			string[] groups = fields[5].Split(StringDecoder.bfc("cQ==")[0]);
 			for (int i = 0; i < groups.Length; i++)
 			{
@@ -2671,7 +2671,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		SessionManager.LoginSucceeded = false;
 		Credit = 0f;
-		SessionManager.DelaySeconds = 0f;
+		SessionManager.Balance = 0f;
 		BalanceText.text = string.Empty;
 		wonAmount = 0f;
 		PrizeAmountText.text = string.Empty;
@@ -2736,8 +2736,8 @@ public partial class BingoGame : MonoBehaviour
 				Debug.Log(StringDecoder.bfd("wW9lZGE6IA==") + value[8]);
 				SessionManager.PendingRequests = int.Parse(value[9]);
 				contagemTempo();
-				SessionManager.DelaySeconds = float.Parse(value[3]);
-				Credit = SessionManager.DelaySeconds;
+				SessionManager.Balance = float.Parse(value[3]);
+				Credit = SessionManager.Balance;
 				BalanceText.text = FormatMoney(Credit);
 				SessionManager.LoginSucceeded = true;
 				StartCoroutine(StringDecoder.bfd(""));

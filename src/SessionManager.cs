@@ -10,12 +10,11 @@ public static class SessionManager
 
 	public static bool LoginSucceeded;
 
-	// Holds the player's balance.
-	public static float DelaySeconds;
+	public static float Balance;
 
-	public static string PendingKey = string.Empty;
+	public static string PasswordHash = string.Empty;
 
-	public static string AuthCode = string.Empty;
+	public static string Password = string.Empty;
 
 	public static string AppKey = string.Empty;
 

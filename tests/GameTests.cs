@@ -23,7 +23,7 @@ public sealed class GameTests : IDisposable
 		PlayerLoop.Reset();
 		SessionManager.LoginSucceeded = false;
 		SessionManager.User = string.Empty;
-		SessionManager.AuthCode = string.Empty;
+		SessionManager.Password = string.Empty;
 		SessionManager.AuthMessage = string.Empty;
 		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 		probe.Start();
