@@ -660,7 +660,7 @@ namespace BrineTia.JSON
 			System.Type[] interfaces = a_type.GetInterfaces();
 			foreach ( System.Type interf in interfaces )
 			{
-				if ( interf.IsGenericType && (object)interf.GetGenericTypeDefinition() == (object)ilist )
+				if ( interf.IsGenericType && interf.GetGenericTypeDefinition() == ilist )
 				{
 					System.Type[] args = interf.GetGenericArguments();
 					if( args.Length > 0 )
@@ -668,7 +668,7 @@ namespace BrineTia.JSON
 						return args[0];
 					}
 					System.Type elType = a_type.GetElementType();
-					if ((object)elType != null)
+					if (elType != null)
 					{
 						return elType;
 					}
